@@ -16,14 +16,14 @@ namespace WebForm1
 		protected System.Web.UI.WebControls.TextBox TextBox1;
 		protected System.Web.UI.WebControls.TextBox TextBox2;
 		protected System.Web.UI.WebControls.ListBox ListBox1;
-		protected FirebirdSql.Data.Firebird.FbConnection FbConnection1;
-		protected FirebirdSql.Data.Firebird.FbCommand FbCommand1;
+		protected FirebirdSql.Data.FirebirdClient.FbConnection FbConnection1;
+		protected FirebirdSql.Data.FirebirdClient.FbCommand FbCommand1;
 		protected MagicAjax.UI.Controls.AjaxPanel AjaxPanel1;
 		
 		private void InitializeComponent()
 		{
-			this.FbConnection1 = new FirebirdSql.Data.Firebird.FbConnection();
-			this.FbCommand1 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.FbConnection1 = new FirebirdSql.Data.FirebirdClient.FbConnection();
+			this.FbCommand1 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 
 			this.TextBox1.TextChanged += new System.EventHandler(this.TextBox1_TextChanged);
 			this.ListBox1.SelectedIndexChanged += new System.EventHandler(this.ListBox1_SelectedIndexChanged);
@@ -34,7 +34,7 @@ namespace WebForm1
 				"5;Pooling=True;Packet Size=8192;Server Type=0";
 			this.FbCommand1.CommandText = "Select EMP_NO, FIRST_NAME\r\n" + "From EMPLOYEE\r\n" + "Where Upper(FIRST_NAME) like @NOME\r\n" + "Order By FIRST_NAME";
 			this.FbCommand1.Connection = this.FbConnection1;
-			this.FbCommand1.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NOME", FirebirdSql.Data.Firebird.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "FIRST_NAME", System.Data.DataRowVersion.Current, null));
+			this.FbCommand1.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NOME", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "FIRST_NAME", System.Data.DataRowVersion.Current, null));
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 
