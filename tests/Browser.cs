@@ -20,6 +20,7 @@ namespace Tests
 		readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
 		readonly string url;
 		public string Html;
+		public HttpStatusCode Status;
 
 		public Browser(string path)
 		{
@@ -41,9 +42,8 @@ namespace Tests
 		string Send(System.Threading.Tasks.Task<HttpResponseMessage> request)
 		{
 			HttpResponseMessage response = request.Result;
-			string html = response.Content.ReadAsStringAsync().Result;
-			Assert.True(response.IsSuccessStatusCode, html);
-			return html;
+			this.Status = response.StatusCode;
+			return response.Content.ReadAsStringAsync().Result;
 		}
 
 		/// <summary>The name and value of each hidden and text input, as a browser posts them.</summary>

@@ -23,7 +23,7 @@ namespace WebForm1 {
     
     
     
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     
     /// <summary>
     /// Page that saves the country and currency typed into the two text boxes by calling the
@@ -41,9 +41,9 @@ namespace WebForm1 {
 
         protected System.Web.UI.WebControls.Button Button1;
 
-        protected FirebirdSql.Data.Firebird.FbConnection FbConnection1;
+        protected FirebirdSql.Data.FirebirdClient.FbConnection FbConnection1;
 
-        protected FirebirdSql.Data.Firebird.FbCommand FbCommand1;
+        protected FirebirdSql.Data.FirebirdClient.FbCommand FbCommand1;
 
         /// <summary>
         /// Wires up the components. OnInit calls it before base.OnInit, so the Click and Load
@@ -51,15 +51,15 @@ namespace WebForm1 {
         /// </summary>
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TWebForm1));
-            this.FbConnection1 = new FirebirdSql.Data.Firebird.FbConnection();
-            this.FbCommand1 = new FirebirdSql.Data.Firebird.FbCommand();
+            this.FbConnection1 = new FirebirdSql.Data.FirebirdClient.FbConnection();
+            this.FbCommand1 = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.Button1.Click += new System.EventHandler(this.Button1_Click);
             this.FbConnection1.ConnectionString = resources.GetString("FbConnection1.ConnectionString");
             this.FbCommand1.CommandText = "COUNTRY_I";
             this.FbCommand1.CommandType = System.Data.CommandType.StoredProcedure;
             this.FbCommand1.Connection = this.FbConnection1;
-            this.FbCommand1.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@COUNTRY", FirebirdSql.Data.Firebird.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, 0, 0, "COUNTRY", System.Data.DataRowVersion.Current, null));
-            this.FbCommand1.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@CURRENCY", FirebirdSql.Data.Firebird.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, 0, 0, "CURRENCY", System.Data.DataRowVersion.Current, null));
+            this.FbCommand1.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@COUNTRY", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, 0, 0, "COUNTRY", System.Data.DataRowVersion.Current, null));
+            this.FbCommand1.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@CURRENCY", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, 0, 0, "CURRENCY", System.Data.DataRowVersion.Current, null));
             this.Load += new System.EventHandler(this.Page_Load);
         }
 

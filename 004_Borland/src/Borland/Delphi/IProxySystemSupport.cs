@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using TClass = Borland.Delphi.a;
 using System.Reflection;
 
 namespace Borland.Delphi
