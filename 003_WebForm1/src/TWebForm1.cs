@@ -4,52 +4,52 @@ namespace WebForm1
     using System.ComponentModel;
     using System.Data;
     using Borland.Delphi;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using System.Web.UI;
     using System.Web.UI.WebControls;
     [Borland.Delphi.TUnitName("WebForm1")]
     public class TWebForm1 : System.Web.UI.Page
     {
-        protected FirebirdSql.Data.Firebird.FbDataAdapter FbDataAdapter1;
+        protected FirebirdSql.Data.FirebirdClient.FbDataAdapter FbDataAdapter1;
 
-        protected FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+        protected FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 
-        protected FirebirdSql.Data.Firebird.FbCommand FbCommand2;
+        protected FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
 
-        protected FirebirdSql.Data.Firebird.FbCommand FbCommand1;
+        protected FirebirdSql.Data.FirebirdClient.FbCommand FbCommand1;
 
-        protected FirebirdSql.Data.Firebird.FbConnection FbConnection1;
+        protected FirebirdSql.Data.FirebirdClient.FbConnection FbConnection1;
 
-        protected FirebirdSql.Data.Firebird.FbCommand FbCommand3;
+        protected FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
 
         protected System.Web.UI.WebControls.DropDownList DropDownList1;
 
-        protected FirebirdSql.Data.Firebird.FbDataAdapter FbDataAdapter2;
+        protected FirebirdSql.Data.FirebirdClient.FbDataAdapter FbDataAdapter2;
 
-        protected FirebirdSql.Data.Firebird.FbCommand FbCommand8;
+        protected FirebirdSql.Data.FirebirdClient.FbCommand FbCommand8;
 
-        protected FirebirdSql.Data.Firebird.FbCommand FbCommand6;
+        protected FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
 
-        protected FirebirdSql.Data.Firebird.FbCommand FbCommand5;
+        protected FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
 
-        protected FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+        protected FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
 
         protected System.Web.UI.WebControls.ListBox ListBox1;
 
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WebForm1.TWebForm1));
-            this.FbDataAdapter1 = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand1 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbConnection1 = new FirebirdSql.Data.Firebird.FbConnection();
-            this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbDataAdapter2 = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+            this.FbDataAdapter1 = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand1 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbConnection1 = new FirebirdSql.Data.FirebirdClient.FbConnection();
+            this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbDataAdapter2 = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.FbDataAdapter1.DeleteCommand = this.FbCommand4;
             this.FbDataAdapter1.InsertCommand = this.FbCommand2;
             this.FbDataAdapter1.SelectCommand = this.FbCommand1;
