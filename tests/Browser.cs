@@ -83,5 +83,23 @@ namespace Tests
 			return options;
 		}
 
+
+		/// <summary>
+		/// The rows of the table with this id, each as its cells' text (an input's value in place of
+		/// the input) joined by "|".
+		/// </summary>
+		public List<string> Rows(string id)
+		{
+			List<string> rows = new List<string>();
+			string table = Regex.Match(this.Html, "<table[^>]* id=\"" + id + "\".*?</table>", RegexOptions.Singleline).Value;
+			foreach (Match row in Regex.Matches(table, "<tr>(.*?)</tr>", RegexOptions.Singleline))
+			{
+				List<string> cells = new List<string>();
+				foreach (Match cell in Regex.Matches(row.Groups[1].Value, "<td>(.*?)</td>", RegexOptions.Singleline))
+					cells.Add(HttpUtility.HtmlDecode(Regex.Replace(cell.Groups[1].Value, "<input[^>]* value=\"([^\"]*)\"[^>]*>|<[^>]*>", "$1")));
+				rows.Add(string.Join("|", cells));
+			}
+			return rows;
+		}
 	}
 }

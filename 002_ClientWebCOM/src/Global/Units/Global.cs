@@ -4,6 +4,7 @@ using System.Web.SessionState;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
+using __na21253d601aa31a4612b438b = Borland.Delphi.a;
 namespace Global.Units {
 	/// <summary>
 	/// Unit class. Its static constructor runs the runtime unit's class constructor first, so that

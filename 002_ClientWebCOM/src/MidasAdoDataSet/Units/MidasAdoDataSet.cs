@@ -12,6 +12,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
+using __na21253d601aa31a4612b438b = Borland.Delphi.a;
 using Borland.Delphi.Units;
 
 namespace MidasAdoDataSet.Units {

@@ -8,6 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
+using __na21253d601aa31a4612b438b = Borland.Delphi.a;
 using MidasAdoDataSet;
 namespace WebForm1.Units {
 	public sealed class WebForm1 {
