@@ -79,8 +79,7 @@ namespace Borland.Vcl
 
 		public void Next()
 		{
-			if (!this.Eof)
-				this.RecNo++;
+			this.RecNo++;
 		}
 
 		/// <summary>
