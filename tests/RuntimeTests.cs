@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using Borland.Delphi;
 using Xunit;
 
@@ -40,6 +41,14 @@ namespace Tests
 			factory.Close(t);
 			Write(factory, t, 55218, "three");
 			Assert.Equal(new[] { "three" }, File.ReadAllLines(t.Filename));
+			// Non-ASCII text comes back as written under a single-byte Ansi code page.
+			Encoding ansi = Borland.Delphi.Units.System.AnsiEncoding;
+			Borland.Delphi.Units.System.AnsiEncoding = Encoding.GetEncoding("iso-8859-1");
+			Write(factory, t, 55218, "caf\u00e9");
+			factory.Open(t, 55217);
+			Borland.Delphi.Units.System.AnsiEncoding = ansi;
+			Assert.Equal("caf\u00e9", t.Reader.ReadLine());
+			factory.Close(t);
 		}
 
 		[Fact]

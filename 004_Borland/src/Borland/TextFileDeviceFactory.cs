@@ -32,9 +32,9 @@ namespace Borland {
                     }
                     else {
                         // The bitmask test lets both 55218 and 55219 through. Only 55219 appends;
-                        // 55218 overwrites the file.
+                        // 55218 overwrites the file. Writes with the Ansi encoding the reader uses.
                         if (((Mode & 55218) == 55218)) {
-                            t.Writer = new System.IO.StreamWriter(t.Filename, (Mode == 55219));
+                            t.Writer = new System.IO.StreamWriter(t.Filename, (Mode == 55219), Borland.Delphi.Units.System.AnsiEncoding);
                             t.Reader = null;
                         }
                     }
