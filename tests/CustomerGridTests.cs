@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using MidasAdoDataSet;
 using Xunit;
 
 namespace Tests
@@ -41,6 +43,25 @@ namespace Tests
 			List<string> rows = Select("").Rows("DG");
 			Assert.Contains("Edit|1004|Carmen|Carmen Co", rows);
 			Assert.Contains("Edit|1002|Andre|Blue Harbor Shipping", rows);
+			// Applied edits are not sent again, so a later Apply keeps another session's change.
+			Browser first = Select("carmen");
+			first.Post("DG$ctl01$ctl00").Post("DG$ctl01$ctl00", "DG$ctl01$ctl03=Carol").Post("", "btApply=Apply");
+			Select("carol").Post("DG$ctl01$ctl00").Post("DG$ctl01$ctl00", "DG$ctl01$ctl03=Cleo").Post("", "btApply=Apply");
+			first.Post("", "btApply=Apply");
+			Assert.Contains("Edit|1004|Cleo|Carmen Co", Select("").Rows("DG"));
+		}
+
+		[Fact]
+		public void ApplyRefusesARowWhoseKeyIsNotFound()
+		{
+			MidasDataSet data = new MidasDataSet();
+			data.RemoteServer = "ServerCOMPlus.DM";
+			data.ProviderName = "dspCustomers";
+			data.Param = "an";
+			data.Open(true);
+			data.Tables[0].Rows[0]["FirstName"] = "Anna";
+			data.Tables[0].Rows[1]["CustNo"] = "9999";
+			Assert.Throws<DataException>(() => data.ApplyUpdates());
 		}
 	}
 }

@@ -114,7 +114,8 @@ namespace MidasAdoDataSet {
 		}
 		/// <summary>
 		/// Field 0 is the key. Each Modified row is located by its field 0 value, and only fields 1
-		/// onward are written back. Empty locate options mean an exact, case-sensitive match.
+		/// onward are written back. Empty locate options mean an exact, case-sensitive match. A key
+		/// that is not found, or an update the provider rejects, raises DataException.
 		/// </summary>
 		public void ApplyUpdates() {
 			int I;
@@ -127,7 +128,9 @@ namespace MidasAdoDataSet {
 				Row = TempRow;
 				if (Row.RowState == DataRowState.Modified) {
 					Fld = Cds.Fields[0];
-					Cds.Locate(Fld.FieldName, Borland.Vcl.Units.Variants.VarArrayOf(new object [] {Row[Fld.FieldName].ToString()}), new TLocateOptions());
+					if (!Cds.Locate(Fld.FieldName, Borland.Vcl.Units.Variants.VarArrayOf(new object [] {Row[Fld.FieldName].ToString()}), new TLocateOptions())) {
+						throw new DataException(@"No record has the key " + Row[Fld.FieldName].ToString());
+					}
 					Cds.Edit();
 					// Starting at 1 skips the key. With 4 fields, fields 1 to 3 are copied from
 					// the row.
@@ -144,8 +147,12 @@ namespace MidasAdoDataSet {
 					Cds.Post();
 				}
 			}
-			// All posted edits go to the provider in one call. MaxErrors 0 allows no errors.
-			Cds.ApplyUpdates(0);
+			// All posted edits go to the provider in one call. MaxErrors 0 allows no errors: the
+			// provider then keeps none of them. Once applied, the rows are Unchanged again.
+			if (Cds.ApplyUpdates(0) > 0) {
+				throw new DataException(@"The provider rejected the updates");
+			}
+			AcceptChanges();
 		}
 		static MidasDataSet() {
 			RuntimeHelpers.RunClassConstructor(typeof(MidasAdoDataSet.Units.MidasAdoDataSet).TypeHandle);
