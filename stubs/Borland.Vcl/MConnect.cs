@@ -33,5 +33,11 @@ namespace Borland.Vcl
 				return this.FAppServer;
 			}
 		}
+
+		/// <summary>Closes the connection: drops the server.</summary>
+		public void Free()
+		{
+			this.FAppServer = null;
+		}
 	}
 }

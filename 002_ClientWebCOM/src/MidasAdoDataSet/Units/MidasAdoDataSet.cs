@@ -103,12 +103,13 @@ namespace MidasAdoDataSet {
 		}
 		/// <summary>
 		/// KeepCdsInSession true keeps the client data set, which ApplyUpdates needs. False frees
-		/// it after the copy, leaving only the ADO.NET rows.
+		/// it and its connection after the copy, leaving only the ADO.NET rows.
 		/// </summary>
 		public void Open(bool KeepCdsInSession) {
 			OpenCds();
 			Convert();
 			if (!KeepCdsInSession) {
+				Cds.RemoteServer.Free();
 				Cds.Free();
 			}
 		}
