@@ -10,9 +10,9 @@ namespace ClientWebCOM.Units {
 			RuntimeHelpers.RunClassConstructor(typeof(Global.Units.Global).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(WebForm1.Units.WebForm1).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(MidasAdoDataSet.Units.MidasAdoDataSet).TypeHandle);
-			q();
+			Initialize();
 		}
-		public static void q() {}
+		public static void Initialize() {}
 	}
 
 }

@@ -11,8 +11,8 @@ namespace Global.Units {
 	/// unit is initialised before anything in this unit runs.
 	/// </summary>
 	public sealed class Global {
-		static Global() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); n(); }
-		public static void n() {}
+		static Global() { RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); Initialize(); }
+		public static void Initialize() {}
 	}
 }
 namespace Global {

@@ -23,9 +23,9 @@ namespace MidasAdoDataSet.Units {
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Db).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DBClient).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Variants).TypeHandle);
-			o();
+			Initialize();
 		}
-		public static void o() {}
+		public static void Initialize() {}
 	}
 }
 namespace MidasAdoDataSet {

@@ -15,9 +15,9 @@ namespace WebForm1.Units {
 		static WebForm1() {
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(MidasAdoDataSet.Units.MidasAdoDataSet).TypeHandle);
-			p();
+			Initialize();
 		}
-		public static void p() {}
+		public static void Initialize() {}
 	}
 }
 namespace WebForm1 {
