@@ -47,11 +47,10 @@ namespace MidasAdoDataSet {
 			this.Tables.Add(LDataTable);
 			int I = 0;
 			int T2;
-			int T3;
 			DataColumn Col;
 			T2 = Cds.Fields.Count - 1;
-			I = T3 = 0;
-			if (T2 >= T3) {
+			I = 0;
+			if (T2 >= I) {
 				T2++;
 				do {
 					Col = new DataColumn();
@@ -63,13 +62,12 @@ namespace MidasAdoDataSet {
 			}
 			DataRow Row;
 			int T4;
-			int T5 = 0;
 			// Reads from the cursor's current position up to Eof. Next moves one record each pass,
 			// so each record becomes exactly one row.
 			while (!Cds.Eof) {
 				Row = LDataTable.NewRow();
 				T4 = Cds.FieldCount - 1;
-				I = T5;
+				I = 0;
 				if (T4 >= I) {
 					T4++;
 					do {
@@ -122,11 +120,7 @@ namespace MidasAdoDataSet {
 			int I;
 			int T1;
 			TField Fld;
-			DataRow Row;
-			System.Data.DataRow TempRow;
-			foreach (object TempRow_inEnum in (System.Collections.IEnumerable) this.Tables[0].Rows) {
-				TempRow = TempRow_inEnum as System.Data.DataRow;
-				Row = TempRow;
+			foreach (DataRow Row in this.Tables[0].Rows) {
 				if (Row.RowState == DataRowState.Modified) {
 					Fld = Cds.Fields[0];
 					if (!Cds.Locate(Fld.FieldName, Borland.Vcl.Units.Variants.VarArrayOf(new object [] {Row[Fld.FieldName].ToString()}), new TLocateOptions())) {
@@ -195,57 +189,39 @@ namespace MidasAdoDataSet {
 		/// </summary>
 		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public __na21253d601aa31a4612b438b ClassType() {
-			__na21253d601aa31a4612b438b result;
-			result = TObjectHelper.ClassType(this);
-			return result;
+			return TObjectHelper.ClassType(this);
 		}
 		[TMethod(4u)]
 		public static string ClassName(MidasConnection.MetaClass Self) {
-			string result;
-			result = TObjectHelper.ClassName((__na21253d601aa31a4612b438b) (Self));
-			return result;
+			return TObjectHelper.ClassName(Self);
 		}
 		[TMethod(4u)]
 		public static bool ClassNameIs(MidasConnection.MetaClass Self, [In] string Name) {
-			bool result;
-			result = TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b) (Self), Name);
-			return result;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(4u)]
 		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 		public static __na21253d601aa31a4612b438b ClassParent(MidasConnection.MetaClass Self) {
-			__na21253d601aa31a4612b438b result;
-			result = TObjectHelper.ClassParent((__na21253d601aa31a4612b438b) (Self));
-			return result;
+			return TObjectHelper.ClassParent(Self);
 		}
 		[TMethod(4u)]
 		public static Type ClassInfo(MidasConnection.MetaClass Self) {
-			Type result;
-			result = TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b) (Self));
-			return result;
+			return TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(4u)]
 		public static bool InheritsFrom(MidasConnection.MetaClass Self, __na21253d601aa31a4612b438b AClass) {
-			bool result;
-			result = TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b) (Self), AClass);
-			return result;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[TMethod(4u)]
 		public static MemberInfo MethodAddress(MidasConnection.MetaClass Self, [In] string AName) {
-			MemberInfo result;
-			result = TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b) (Self), AName);
-			return result;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		[TMethod(4u)]
 		public static string MethodName(MidasConnection.MetaClass Self, MemberInfo ACode) {
-			string result;
-			result = TObjectHelper.MethodName((__na21253d601aa31a4612b438b) (Self), ACode);
-			return result;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 		public object FieldAddress([In] string AName) {
-			object result;
-			result = TObjectHelper.FieldAddress(this, AName);
-			return result;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 		public void Dispatch(ref object Message) {
 			TObjectHelper.Dispatch(this, ref Message);

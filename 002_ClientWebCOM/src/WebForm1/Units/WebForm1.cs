@@ -90,7 +90,7 @@ namespace WebForm1 {
 			base.OnInit(e);
 		}
 		internal void GridDataBind() {
-			this.DG.DataSource = (System.Data.DataSet) (this.Session[@"ds"]);
+			this.DG.DataSource = this.Session[@"ds"];
 			this.DG.DataBind();
 		}
 		static TWebForm1() {
