@@ -3,10 +3,10 @@ namespace Borland.Delphi
     /// <summary>
     /// Zero is false and any nonzero value is true; MaxValue is -1, so all bits are set.
     /// </summary>
-    [TInt32Subrange(-2147483648, 2147483647, typeof(WordBool))]
+    [TInt32Subrange(int.MinValue, int.MaxValue, typeof(WordBool))]
     [TSubrange]
     public enum WordBool : short { MinValue = 0, MaxValue = -1 }
     [TSubrange]
-    [TInt32Subrange(-2147483648, 2147483647, typeof(ByteBool))]
+    [TInt32Subrange(int.MinValue, int.MaxValue, typeof(ByteBool))]
     public enum ByteBool : sbyte { MinValue = 0, MaxValue = -1 }
 }
