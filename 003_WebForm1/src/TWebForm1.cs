@@ -96,7 +96,7 @@ namespace WebForm1
         {
             // One application-wide cache entry holds both tables for every visitor, so both fills
             // must finish before it is stored.
-            if ((DataSet)(Cache["Department"]) == null)
+            if (Cache["Department"] == null)
             {
                 DataSet Result = new DataSet();
                 this.FbDataAdapter1.Fill(Result, "Department");

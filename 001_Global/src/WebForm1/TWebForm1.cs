@@ -34,7 +34,7 @@ namespace WebForm1
 				"5;Pooling=True;Packet Size=8192;Server Type=0";
 			this.FbCommand1.CommandText = "Select EMP_NO, FIRST_NAME\r\n" + "From EMPLOYEE\r\n" + "Where Upper(FIRST_NAME) like @NOME\r\n" + "Order By FIRST_NAME";
 			this.FbCommand1.Connection = this.FbConnection1;
-			this.FbCommand1.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NOME", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "FIRST_NAME", System.Data.DataRowVersion.Current, null));
+			this.FbCommand1.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NOME", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, 0, 0, "FIRST_NAME", System.Data.DataRowVersion.Current, null));
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 

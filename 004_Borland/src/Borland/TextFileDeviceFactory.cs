@@ -54,18 +54,17 @@ namespace Borland {
             /// </summary>
             public int Close(Borland.Delphi.Text t) {
                 if ((t.Reader != null)) {
-                    ((System.IO.StreamReader)(object)(t.Reader)).BaseStream.Close();
+                    ((System.IO.StreamReader)(t.Reader)).BaseStream.Close();
                 }
                 if ((t.Writer != null)) {
-                    ((System.IO.StreamWriter)(object)(t.Writer)).BaseStream.Close();
+                    ((System.IO.StreamWriter)(t.Writer)).BaseStream.Close();
                 }
                 t.Reader = null;
                 t.Writer = null;
                 // The closed mode value, which the check in Open still accepts, so a closed Text
                 // can be reopened.
                 t.Mode = 55216;
-                int result = 0;
-                return result;
+                return 0;
             }
             public void Free() {
                 Borland.Delphi.TObjectHelper.Free(this);
