@@ -1,14 +1,3 @@
-using Borland.Delphi;
-using System;
-using System.ComponentModel;
-using System.Data;
-using System.Text;
-using System.Web;
-using System.Web.SessionState;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-
 namespace WebForm1 {
     using Borland.Delphi;
     using System;
